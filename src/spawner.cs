@@ -1,0 +1,72 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class spawner : MonoBehaviour
+{
+    [SerializeField]
+    private float spawnSpeed;
+
+    [SerializeField]
+    private Transform parent;
+    private float nextspawn;
+
+    [SerializeField]
+    private GameObject[] bodies, hands, legs, mouths, noses, eyes, hairs;
+
+    public static int facestageamount;
+
+
+    void Update()
+    {
+        if (timerr.timeleft <= 0)
+        {
+            enabled = false;
+        }
+        nextspawn -= Time.deltaTime;
+        // Catches up on several spawns after a long frame; spawnSpeed must stay above zero or this
+        // never ends.
+        while (nextspawn <= 0)
+        {
+            nextspawn += spawnSpeed;
+
+            int r = 0;
+            // Stage 0 floors a value in [0.5, 3) to 0–2 (body, hand, leg); 0 covers half a unit,
+            // so bodies come up about 20% of the time and hands and legs about 40% each.
+            if (facestageamount == 0) { r = Mathf.FloorToInt(Random.Range(0.5f, 2.99999f)); }
+            else if (facestageamount == 1) { r = Mathf.FloorToInt(Random.Range(0.5f, 6.99999f)); }
+            else if (facestageamount == 2) { r = Random.Range(3, 7); }
+
+            // r is compared to limbtype values, so the ranges above depend on that enum's order.
+            switch (r)
+            {
+                case (int)limbtype.body:
+                    var bodyy = Instantiate(bodies[Random.Range(0, bodies.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    bodyy.transform.localPosition = new Vector3(90, -32.5f, 0);
+                    break;
+                case (int)limbtype.hand:
+                    var handd = Instantiate(hands[Random.Range(0, hands.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    handd.transform.localPosition = new Vector3(90, -32.5f, 0);
+                    break;
+                case (int)limbtype.leg:
+                    var legg = Instantiate(legs[Random.Range(0, legs.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    legg.transform.localPosition = new Vector3(90, -32.5f, 0);
+                    break;
+                case (int)limbtype.mouth:
+                    var mouthh = Instantiate(mouths[Random.Range(0, mouths.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    // Face parts sit at z -7, unlike bodies, hands and legs at z 0.
+                    mouthh.transform.localPosition = new Vector3(90, -32.5f, -7);
+                    break;
+                case (int)limbtype.nose:
+                    var nosee = Instantiate(noses[Random.Range(0, noses.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    nosee.transform.localPosition = new Vector3(90, -32.5f, -7);
+                    break;
+                case (int)limbtype.eye:
+                    var eyee = Instantiate(eyes[Random.Range(0, eyes.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    eyee.transform.localPosition = new Vector3(90, -32.5f, -7);
+                    break;
+                case (int)limbtype.hair:
+                    break;
+            }
+        }
+    }
+}
