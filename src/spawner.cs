@@ -65,6 +65,8 @@ public class spawner : MonoBehaviour
                     eyee.transform.localPosition = new Vector3(90, -32.5f, -7);
                     break;
                 case (int)limbtype.hair:
+                    var hairr = Instantiate(hairs[Random.Range(0, hairs.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    hairr.transform.localPosition = new Vector3(90, -32.5f, -7);
                     break;
             }
         }
