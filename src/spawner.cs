@@ -21,6 +21,7 @@ public class spawner : MonoBehaviour
         if (timerr.timeleft <= 0)
         {
             enabled = false;
+            return;
         }
         nextspawn -= Time.deltaTime;
         // Catches up on several spawns after a long frame; spawnSpeed must stay above zero or this

@@ -50,10 +50,11 @@ public class tests
         Assert.Equal(new[] { "eye", "hair", "mouth", "nose" }, round.Parts().Select(part => part.name).Distinct().Order());
         Assert.All(round.Parts(), part => Assert.Equal(-7, part.transform.localPosition.z));
 
+        var spawned = round.Parts().Length;
         timerr.timeleft = 0;
         Engine.Frame(1);
         Assert.False(round.spawner.enabled);
-        var spawned = round.Parts().Length;
+        Assert.Equal(spawned, round.Parts().Length);
         Engine.Frame(1);
         Assert.Equal(spawned, round.Parts().Length);
     }
