@@ -80,7 +80,7 @@ public class tests
             swings.Add(piece.transform.localEulerAngles.z - 30);
         }
         Assert.Contains(swings, swing => swing != 0);
-        Assert.All(swings, swing => Assert.InRange(Math.Abs(swing), 0, 7 * scr_easings.EaseInCubic(1.5) + 1e-4));
+        Assert.All(swings, swing => Assert.InRange(Math.Abs(swing), 0, 7 + 1e-4));
     }
 
     [Fact]
