@@ -41,33 +41,33 @@ public class spawner : MonoBehaviour
             switch (r)
             {
                 case (int)limbtype.body:
-                    var bodyy = Instantiate(bodies[Random.Range(0, bodies.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
-                    bodyy.transform.localPosition = new Vector3(90, -32.5f, 0);
+                    var body = Instantiate(bodies[Random.Range(0, bodies.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    body.transform.localPosition = new Vector3(90, -32.5f, 0);
                     break;
                 case (int)limbtype.hand:
-                    var handd = Instantiate(hands[Random.Range(0, hands.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
-                    handd.transform.localPosition = new Vector3(90, -32.5f, 0);
+                    var hand = Instantiate(hands[Random.Range(0, hands.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    hand.transform.localPosition = new Vector3(90, -32.5f, 0);
                     break;
                 case (int)limbtype.leg:
-                    var legg = Instantiate(legs[Random.Range(0, legs.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
-                    legg.transform.localPosition = new Vector3(90, -32.5f, 0);
+                    var leg = Instantiate(legs[Random.Range(0, legs.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    leg.transform.localPosition = new Vector3(90, -32.5f, 0);
                     break;
                 case (int)limbtype.mouth:
-                    var mouthh = Instantiate(mouths[Random.Range(0, mouths.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    var mouth = Instantiate(mouths[Random.Range(0, mouths.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
                     // Face parts sit at z -7, unlike bodies, hands and legs at z 0.
-                    mouthh.transform.localPosition = new Vector3(90, -32.5f, -7);
+                    mouth.transform.localPosition = new Vector3(90, -32.5f, -7);
                     break;
                 case (int)limbtype.nose:
-                    var nosee = Instantiate(noses[Random.Range(0, noses.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
-                    nosee.transform.localPosition = new Vector3(90, -32.5f, -7);
+                    var nose = Instantiate(noses[Random.Range(0, noses.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    nose.transform.localPosition = new Vector3(90, -32.5f, -7);
                     break;
                 case (int)limbtype.eye:
-                    var eyee = Instantiate(eyes[Random.Range(0, eyes.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
-                    eyee.transform.localPosition = new Vector3(90, -32.5f, -7);
+                    var eye = Instantiate(eyes[Random.Range(0, eyes.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    eye.transform.localPosition = new Vector3(90, -32.5f, -7);
                     break;
                 case (int)limbtype.hair:
-                    var hairr = Instantiate(hairs[Random.Range(0, hairs.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
-                    hairr.transform.localPosition = new Vector3(90, -32.5f, -7);
+                    var hair = Instantiate(hairs[Random.Range(0, hairs.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    hair.transform.localPosition = new Vector3(90, -32.5f, -7);
                     break;
             }
         }
