@@ -37,6 +37,6 @@ public class timerr : MonoBehaviour
         }
         // Ceiling keeps the display from showing 0:00 early; 65.3 seconds shows "1:06".
         var ceiledtime = Mathf.CeilToInt(timeleft);
-        timetext.text = Mathf.FloorToInt(ceiledtime / 60) + ":" + (ceiledtime % 60).ToString().PadLeft(2, '0');
+        timetext.text = ceiledtime / 60 + ":" + (ceiledtime % 60).ToString().PadLeft(2, '0');
     }
 }
