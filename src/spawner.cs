@@ -41,32 +41,32 @@ public class spawner : MonoBehaviour
             switch (r)
             {
                 case (int)limbtype.body:
-                    var body = Instantiate(bodies[Random.Range(0, bodies.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    var body = Instantiate(bodies[Random.Range(0, bodies.Length)], Vector3.zero, Quaternion.identity, parent);
                     body.transform.localPosition = new Vector3(90, -32.5f, 0);
                     break;
                 case (int)limbtype.hand:
-                    var hand = Instantiate(hands[Random.Range(0, hands.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    var hand = Instantiate(hands[Random.Range(0, hands.Length)], Vector3.zero, Quaternion.identity, parent);
                     hand.transform.localPosition = new Vector3(90, -32.5f, 0);
                     break;
                 case (int)limbtype.leg:
-                    var leg = Instantiate(legs[Random.Range(0, legs.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    var leg = Instantiate(legs[Random.Range(0, legs.Length)], Vector3.zero, Quaternion.identity, parent);
                     leg.transform.localPosition = new Vector3(90, -32.5f, 0);
                     break;
                 case (int)limbtype.mouth:
-                    var mouth = Instantiate(mouths[Random.Range(0, mouths.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    var mouth = Instantiate(mouths[Random.Range(0, mouths.Length)], Vector3.zero, Quaternion.identity, parent);
                     // Face parts sit at z -7, unlike bodies, hands and legs at z 0.
                     mouth.transform.localPosition = new Vector3(90, -32.5f, -7);
                     break;
                 case (int)limbtype.nose:
-                    var nose = Instantiate(noses[Random.Range(0, noses.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    var nose = Instantiate(noses[Random.Range(0, noses.Length)], Vector3.zero, Quaternion.identity, parent);
                     nose.transform.localPosition = new Vector3(90, -32.5f, -7);
                     break;
                 case (int)limbtype.eye:
-                    var eye = Instantiate(eyes[Random.Range(0, eyes.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    var eye = Instantiate(eyes[Random.Range(0, eyes.Length)], Vector3.zero, Quaternion.identity, parent);
                     eye.transform.localPosition = new Vector3(90, -32.5f, -7);
                     break;
                 case (int)limbtype.hair:
-                    var hair = Instantiate(hairs[Random.Range(0, hairs.Length)], new Vector3(0, 0, 0), Quaternion.identity, parent);
+                    var hair = Instantiate(hairs[Random.Range(0, hairs.Length)], Vector3.zero, Quaternion.identity, parent);
                     hair.transform.localPosition = new Vector3(90, -32.5f, -7);
                     break;
             }
