@@ -40,7 +40,7 @@ public class wigglywiggle : MonoBehaviour
         // amplitude that builds over 1.5 seconds.
         if (timer <= 8)
         {
-            float amplitude = (float)scr_easings.EaseInCubic(Mathf.Clamp(8 - timer, 0, 1.5f) / 1.5f);
+            float amplitude = (float)scr_easings.EaseInCubic(Mathf.Clamp01((8 - timer) / 1.5f));
             for (int i = 0; i < parts.phsx.Length; i++)
             {
                 parts.phsx[i].transform.localEulerAngles = new Vector3(0, 0, Mathf.Sin(timer * speed[i] + offset[i]) * 7 * amplitude + startrot[i]);

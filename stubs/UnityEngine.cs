@@ -40,7 +40,6 @@ public static class Mathf
 {
     public const float PI = MathF.PI;
     public static float Sin(float f) => MathF.Sin(f);
-    public static float Clamp(float value, float min, float max) => Math.Clamp(value, min, max);
     public static float Clamp01(float value) => Math.Clamp(value, 0f, 1f);
     public static int FloorToInt(float f) => (int)MathF.Floor(f);
     public static int CeilToInt(float f) => (int)MathF.Ceiling(f);
